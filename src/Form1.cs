@@ -229,6 +229,8 @@ public partial class Form1 : Form
             this.timer1.Enabled = true;
             this.buttonPause.Text = "Pozastavit";
             this.Tlacitko.Enabled = true;
+            // The second counter stops itself while timer1 is paused, so it is restarted with it.
+            this.timer3.Enabled = true;
             // The button jumps on resume so the pause cannot be used to aim at it.
             Point point = new(this.rnd.Next() % 200, this.rnd.Next() % 100);
             this.Tlacitko.Location = point;
