@@ -51,8 +51,8 @@ public partial class Form1 : Form
             Module1.Level = Module1.Hits / 10 + 1;
             this.labelUroven.Text = Module1.Level.ToString();
             // At 10 ms per tick, level 1 allows 99 ticks and each level takes 6 off. From level 18
-            // the maximum falls to zero or below, which a ProgressBar rejects.
-            this.progress.Maximum = 105 - Module1.Level * 6;
+            // the maximum would fall below zero, which a ProgressBar rejects, so it stays at least 1.
+            this.progress.Maximum = Math.Max(105 - Module1.Level * 6, 1);
             // The button's travel is summed as |dx| + |dy| between spots, the same measure used
             // for the mouse, so the two can be subtracted.
             Module1.ButtonDistance = Math.Abs(Module1.LastButtonX - this.Tlacitko.Left) + Module1.ButtonDistance;
@@ -155,9 +155,9 @@ public partial class Form1 : Form
 
     private void Tlacitko_Enter(object sender, EventArgs e)
     {
-        // Focus moves to a label so the button never keeps keyboard focus and cannot be pressed
-        // with Space or Enter.
-        this.labelUrovenPopisek.Focus();
+        // Focus moves to the pause button, as after a hit, so the button never keeps keyboard focus
+        // and cannot be pressed with Space or Enter.
+        this.buttonPause.Select();
     }
 
     private void Form1_MouseMove(object sender, MouseEventArgs e)
@@ -169,8 +169,9 @@ public partial class Form1 : Form
             Module1.MouseDistance = Math.Abs(e.Y - Module1.LastMouseY) + Module1.MouseDistance;
             this.labelDistance.Text = Module1.MouseDistance.ToString() + " px";
         }
-        else
+        else if (this.Tlacitko.Enabled)
         {
+            // Only a stopped game starts the travel again from zero; a paused one keeps it.
             Module1.MouseDistance = 0;
         }
         Module1.LastMouseX = e.X;

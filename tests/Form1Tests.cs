@@ -164,8 +164,14 @@ public class Form1Tests : IDisposable
         Assert.Equal(expected.ToString() + " px", this.Text("labelDistance"));
         Assert.Equal(Cursors.Default, this.form.Cursor);
 
+        // A move during a pause neither counts nor wipes the travel so far.
+        Button pause = this.Find<Button>("buttonPause");
+        pause.PerformClick();
         Raise(this.form, "OnMouseMove", At(20, 139));
         Assert.Equal(Cursors.Cross, this.form.Cursor);
+        pause.PerformClick();
+        Raise(this.form, "OnMouseMove", At(21, 139));
+        Assert.Equal((expected + 1).ToString() + " px", this.Text("labelDistance"));
         Raise(this.form, "OnMouseLeave", EventArgs.Empty);
         Assert.Equal(Cursors.Default, this.form.Cursor);
     }
