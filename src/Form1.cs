@@ -2,7 +2,6 @@ namespace frm1;
 
 using System;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 public partial class Form1 : Form
@@ -18,8 +17,7 @@ public partial class Form1 : Form
         buttonPause.Focus();
         // Next() is non-negative, so the new spot is X 0..199 and Y 0..99, which keeps the button
         // above the stats box that starts at Y 136.
-        Point point = new(this.rnd.Next() % 200, this.rnd.Next() % 100);
-        this.Tlacitko.Location = point;
+        this.Tlacitko.Location = new Point(this.rnd.Next() % 200, this.rnd.Next() % 100);
         // After a run ends the text is "Reset"; the bar is back at zero once it is clickable
         // again, so the label returns to the normal text here.
         if (this.progress.Value < this.progress.Maximum)
@@ -32,15 +30,15 @@ public partial class Form1 : Form
         {
             // The score adds the level before the level is recomputed, so the tenth hit still
             // earns the old level's points.
-            Module1.Score = Module1.Level + Module1.Score;
+            Module1.Score += Module1.Level;
             this.labelBody.Text = Module1.Score.ToString();
             this.progress.Value = 0;
-            Module1.Hits = Module1.Hits + 1;
+            Module1.Hits++;
             try
             {
                 // Accuracy is (hits - misses) / hits, so it drops below zero once misses outnumber
                 // hits, e.g. 4 hits and 6 misses give -50 %.
-                int num = (int)((double)(Module1.Hits - Module1.Misses) / (double)Module1.Hits * 100.0);
+                int num = (int)((double)(Module1.Hits - Module1.Misses) / Module1.Hits * 100.0);
                 this.labelPresnost.Text = num.ToString() + " %";
             }
             catch (Exception)
@@ -55,8 +53,8 @@ public partial class Form1 : Form
             this.progress.Maximum = Math.Max(105 - Module1.Level * 6, 1);
             // The button's travel is summed as |dx| + |dy| between spots, the same measure used
             // for the mouse, so the two can be subtracted.
-            Module1.ButtonDistance = Math.Abs(Module1.LastButtonX - this.Tlacitko.Left) + Module1.ButtonDistance;
-            Module1.ButtonDistance = Math.Abs(Module1.LastButtonY - this.Tlacitko.Top) + Module1.ButtonDistance;
+            Module1.ButtonDistance += Math.Abs(Module1.LastButtonX - this.Tlacitko.Left);
+            Module1.ButtonDistance += Math.Abs(Module1.LastButtonY - this.Tlacitko.Top);
             Module1.LastButtonX = this.Tlacitko.Left;
             Module1.LastButtonY = this.Tlacitko.Top;
             // Wasted travel is the mouse path minus the shortest path between button spots; it can
@@ -67,7 +65,7 @@ public partial class Form1 : Form
             {
                 // Seconds counts whole seconds from timer3, so speed is pixels per whole second
                 // elapsed.
-                int n = Module1.Seconds == 0 ? 0 : (int)((double)Module1.MouseDistance / (double)Module1.Seconds);
+                int n = Module1.Seconds == 0 ? 0 : (int)((double)Module1.MouseDistance / Module1.Seconds);
                 this.labelRychlost.Text = n.ToString() + " px/s";
             }
             catch (Exception)
@@ -84,7 +82,7 @@ public partial class Form1 : Form
                 {
                     // Hits per second is rounded to three decimal places, e.g. 7 hits in 3 s show
                     // 2.333.
-                    double num = Math.Round((double)Module1.Hits / (double)Module1.Seconds * 1000.0) / 1000.0;
+                    double num = Math.Round((double)Module1.Hits / Module1.Seconds * 1000.0) / 1000.0;
                     this.labelZasahy.Text = num.ToString() + " c/s";
                 }
             }
@@ -103,7 +101,7 @@ public partial class Form1 : Form
             this.labelUroven.Text = Module1.Level.ToString();
             this.labelBody.Text = Module1.Score.ToString();
             Module1.Misses = 0;
-            this.labelMimo.Text = 0.ToString() + " c";
+            this.labelMimo.Text = "0 c";
             Module1.ButtonDistance = 0;
             this.labelZbytecne.Text = "0 px";
             // The current button spot is the base for the first hit's travel.
@@ -118,9 +116,7 @@ public partial class Form1 : Form
 
     private void timer1_Tick(object sender, EventArgs e)
     {
-        ProgressBar progressBar = this.progress;
-        int value = progressBar.Value;
-        progressBar.Value = value + 1;
+        this.progress.Value++;
         // The run ends when the bar fills. The button is hidden while timer2 drains the bar, so no
         // new game can start before it is empty.
         if (this.progress.Value == this.progress.Maximum)
@@ -143,9 +139,7 @@ public partial class Form1 : Form
 
     private void timer2_Tick(object sender, EventArgs e)
     {
-        ProgressBar progressBar = this.progress;
-        int value = progressBar.Value;
-        progressBar.Value = value - 1;
+        this.progress.Value--;
         if (this.progress.Value == 0)
         {
             this.timer2.Enabled = false;
@@ -165,8 +159,8 @@ public partial class Form1 : Form
         if (this.timer1.Enabled)
         {
             // Mouse travel is the sum of |dx| + |dy| between events in form coordinates.
-            Module1.MouseDistance = Math.Abs(e.X - Module1.LastMouseX) + Module1.MouseDistance;
-            Module1.MouseDistance = Math.Abs(e.Y - Module1.LastMouseY) + Module1.MouseDistance;
+            Module1.MouseDistance += Math.Abs(e.X - Module1.LastMouseX);
+            Module1.MouseDistance += Math.Abs(e.Y - Module1.LastMouseY);
             this.labelDistance.Text = Module1.MouseDistance.ToString() + " px";
         }
         else if (this.Tlacitko.Enabled)
@@ -192,8 +186,8 @@ public partial class Form1 : Form
         {
             // Button events report coordinates relative to the button, so the button's Left/Top
             // are added to get form coordinates.
-            Module1.MouseDistance = Math.Abs(this.Tlacitko.Left - Module1.LastMouseX + e.X) + Module1.MouseDistance;
-            Module1.MouseDistance = Math.Abs(this.Tlacitko.Top - Module1.LastMouseY + e.Y) + Module1.MouseDistance;
+            Module1.MouseDistance += Math.Abs(this.Tlacitko.Left - Module1.LastMouseX + e.X);
+            Module1.MouseDistance += Math.Abs(this.Tlacitko.Top - Module1.LastMouseY + e.Y);
             this.labelDistance.Text = Module1.MouseDistance.ToString() + " px";
         }
         else
@@ -233,8 +227,7 @@ public partial class Form1 : Form
             // The second counter stops itself while timer1 is paused, so it is restarted with it.
             this.timer3.Enabled = true;
             // The button jumps on resume so the pause cannot be used to aim at it.
-            Point point = new(this.rnd.Next() % 200, this.rnd.Next() % 100);
-            this.Tlacitko.Location = point;
+            this.Tlacitko.Location = new Point(this.rnd.Next() % 200, this.rnd.Next() % 100);
             Module1.LastButtonX = this.Tlacitko.Left;
             Module1.LastButtonY = this.Tlacitko.Top;
         }
@@ -244,12 +237,12 @@ public partial class Form1 : Form
     {
         if (this.timer1.Enabled)
         {
-            Module1.Misses = Module1.Misses + 1;
+            Module1.Misses++;
             this.labelMimo.Text = Module1.Misses.ToString() + " c";
             try
             {
                 // With no hits yet, accuracy is 0 instead of a division by zero.
-                int num = Module1.Hits == 0 ? 0 : (int)((double)(Module1.Hits - Module1.Misses) / (double)Module1.Hits * 100.0);
+                int num = Module1.Hits == 0 ? 0 : (int)((double)(Module1.Hits - Module1.Misses) / Module1.Hits * 100.0);
                 this.labelPresnost.Text = num.ToString() + " %";
             }
             catch (Exception)
@@ -264,7 +257,7 @@ public partial class Form1 : Form
         if (this.timer1.Enabled)
         {
             // One tick is one second, but only while the game timer runs.
-            Module1.Seconds = Module1.Seconds + 1;
+            Module1.Seconds++;
             return;
         }
         this.timer3.Enabled = false;
