@@ -38,8 +38,8 @@ public partial class Form1 : Form
             {
                 // Accuracy is (hits - misses) / hits, so it drops below zero once misses outnumber
                 // hits, e.g. 4 hits and 6 misses give -50 %.
-                int num = (int)((double)(Module1.Hits - Module1.Misses) / Module1.Hits * 100.0);
-                this.labelPresnost.Text = num.ToString() + " %";
+                int accuracy = (int)((double)(Module1.Hits - Module1.Misses) / Module1.Hits * 100.0);
+                this.labelPresnost.Text = accuracy.ToString() + " %";
             }
             catch (Exception)
             {
@@ -59,14 +59,14 @@ public partial class Form1 : Form
             Module1.LastButtonY = this.Tlacitko.Top;
             // Wasted travel is the mouse path minus the shortest path between button spots; it can
             // be negative, because mouse movement is only counted while the timer runs.
-            int m = Module1.MouseDistance - Module1.ButtonDistance;
-            this.labelZbytecne.Text = m.ToString() + " px";
+            int wasted = Module1.MouseDistance - Module1.ButtonDistance;
+            this.labelZbytecne.Text = wasted.ToString() + " px";
             try
             {
                 // Seconds counts whole seconds from timer3, so speed is pixels per whole second
                 // elapsed.
-                int n = Module1.Seconds == 0 ? 0 : (int)((double)Module1.MouseDistance / Module1.Seconds);
-                this.labelRychlost.Text = n.ToString() + " px/s";
+                int speed = Module1.Seconds == 0 ? 0 : (int)((double)Module1.MouseDistance / Module1.Seconds);
+                this.labelRychlost.Text = speed.ToString() + " px/s";
             }
             catch (Exception)
             {
@@ -82,8 +82,8 @@ public partial class Form1 : Form
                 {
                     // Hits per second is rounded to three decimal places, e.g. 7 hits in 3 s show
                     // 2.333.
-                    double num = Math.Round((double)Module1.Hits / Module1.Seconds * 1000.0) / 1000.0;
-                    this.labelZasahy.Text = num.ToString() + " c/s";
+                    double hitsPerSecond = Math.Round((double)Module1.Hits / Module1.Seconds * 1000.0) / 1000.0;
+                    this.labelZasahy.Text = hitsPerSecond.ToString() + " c/s";
                 }
             }
             catch (Exception)
@@ -242,8 +242,8 @@ public partial class Form1 : Form
             try
             {
                 // With no hits yet, accuracy is 0 instead of a division by zero.
-                int num = Module1.Hits == 0 ? 0 : (int)((double)(Module1.Hits - Module1.Misses) / Module1.Hits * 100.0);
-                this.labelPresnost.Text = num.ToString() + " %";
+                int accuracy = Module1.Hits == 0 ? 0 : (int)((double)(Module1.Hits - Module1.Misses) / Module1.Hits * 100.0);
+                this.labelPresnost.Text = accuracy.ToString() + " %";
             }
             catch (Exception)
             {
